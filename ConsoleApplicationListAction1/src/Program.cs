@@ -65,30 +65,30 @@ namespace ConsoleApplicationListAction1
         /// </summary>
         public static List<int> MaxSortedSubList(List<int> lst)
         {
-            Node<int> firstNode = lst.GetFirst();
+            Node<int> node = lst.GetFirst();
 
-            if (firstNode == null)
+            if (node == null)
             {
                 return null;
             }
 
-            int prevElement = firstNode.GetInfo();
+            int prevElement = node.GetInfo();
             int currentSortedSeqLen = 1;
             // Starts at 0 so that the first finished run, which is at least 1 long, is always
             // recorded.
             int maxSortedSeqLen = 0;
 
-            Node<int> startMaxSeq = firstNode;
-            Node<int> firstMaxSeqNode = firstNode;
-            Node<int> lastMaxSeqNode = firstNode;
+            Node<int> startCurrentSeq = node;
+            Node<int> firstMaxSeqNode = node;
+            Node<int> lastMaxSeqNode = node;
 
             // starting from second element
-            firstNode = firstNode.GetNext();
+            node = node.GetNext();
 
             // loop over collection
-            while (firstNode != null) 
+            while (node != null) 
             {
-                int currentElement = firstNode.GetInfo();
+                int currentElement = node.GetInfo();
 
                 // Equal neighbours continue a run, so 2,2,3 counts as length 3.
                 if (prevElement <= currentElement)
@@ -100,17 +100,17 @@ namespace ConsoleApplicationListAction1
                     if (currentSortedSeqLen > maxSortedSeqLen)
                     {
                         maxSortedSeqLen = currentSortedSeqLen;
-                        firstMaxSeqNode = startMaxSeq;
+                        firstMaxSeqNode = startCurrentSeq;
                         // The end marker is the node that breaks the run, not its last member; the
                         // copy loop below stops before it, so the range is half-open.
-                        lastMaxSeqNode = firstNode;
+                        lastMaxSeqNode = node;
                     }
                     currentSortedSeqLen = 1;
-                    startMaxSeq = firstNode;
+                    startCurrentSeq = node;
                 }
 
                 prevElement = currentElement;
-                firstNode = firstNode.GetNext();
+                node = node.GetNext();
             }
 
             // A run that lasts to the tail never hits the else branch, so it is checked here; for
@@ -118,10 +118,10 @@ namespace ConsoleApplicationListAction1
             if (currentSortedSeqLen > maxSortedSeqLen)
             {
                 maxSortedSeqLen = currentSortedSeqLen;
-                firstMaxSeqNode = startMaxSeq;
+                firstMaxSeqNode = startCurrentSeq;
                 // After the loop the current node is null, so a run reaching the tail is copied
                 // all the way to the end of the list.
-                lastMaxSeqNode = firstNode;
+                lastMaxSeqNode = node;
             }
 
             // creating max list
