@@ -45,7 +45,7 @@ namespace ConsoleApplicationListAction2
         public static int MaxSubList(List<char> lst, char x, char y)
         {
             Node<char> node = lst.GetFirst();
-            bool fFlag = false;
+            bool xFound = false;
             int result = 0;
             int counter = 0;
 
@@ -54,7 +54,7 @@ namespace ConsoleApplicationListAction2
             {
                 if (node.GetInfo() == x)
                 {
-                    fFlag = true;
+                    xFound = true;
                     break;
                 }
                 node = node.GetNext();
@@ -67,7 +67,7 @@ namespace ConsoleApplicationListAction2
             // Counts steps from the first x to the first y, then between each pair of consecutive
             // y nodes. With the list a d z a t t a a y w and x='z', y='a', the total is 1+3+1 = 5.
             // If x is never found, the result is 0.
-            while (node != null && fFlag == true)
+            while (node != null && xFound == true)
             {
                 if (node.GetInfo() == y)
                 {
